@@ -695,7 +695,7 @@ namespace GelatoGUI
 			this.mbtnDistortion.Enabled = false;
 			this.mbtnDistortion.Font = new System.Drawing.Font("Agilent TT Cond", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
 			this.mbtnDistortion.Location = new System.Drawing.Point(8, 328);
-			this.mbtnDistortion.Measurement = Agilent.N5530S.MeasurementType.ModDistortion;
+			this.mbtnDistortion.Measurement = Agilent.N5530S.MeasurementType.Modulation_Distortion;
 			this.mbtnDistortion.Name = "mbtnDistortion";
 			this.mbtnDistortion.Size = new System.Drawing.Size(104, 56);
 			this.mbtnDistortion.TabIndex = 3;
@@ -709,7 +709,7 @@ namespace GelatoGUI
 			this.mbtnRate.Enabled = false;
 			this.mbtnRate.Font = new System.Drawing.Font("Agilent TT Cond", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
 			this.mbtnRate.Location = new System.Drawing.Point(8, 264);
-			this.mbtnRate.Measurement = Agilent.N5530S.MeasurementType.ModRate;
+			this.mbtnRate.Measurement = Agilent.N5530S.MeasurementType.Modulation_Rate;
 			this.mbtnRate.Name = "mbtnRate";
 			this.mbtnRate.Size = new System.Drawing.Size(104, 56);
 			this.mbtnRate.TabIndex = 2;

@@ -63,7 +63,7 @@ namespace GelatoGUI
 			{
 				if (btn == btnRatio)
 				{
-					if (measMode == MeasurementType.RfLevel)
+					if (measMode == MeasurementType.TunedRFLevel)
 						lblUncal.Visible = false;
 					
 					lblRatio.ForeColor = Color.Red;
@@ -87,7 +87,7 @@ namespace GelatoGUI
 				}
 				else
 				{
-					if (measMode == MeasurementType.RfLevel)
+					if (measMode == MeasurementType.TunedRFLevel)
 						lblUncal.Visible = true;
 					
 					lblRatio.ForeColor = darkGray;
@@ -116,7 +116,7 @@ namespace GelatoGUI
 
 			// The mode label text picks the unit conversion. A label matching none of these leaves
 			// RatioValue unchanged while the OK state and previous values are still updated.
-			if (lblMode.Text == "Frequency Counter" || lblMode.Text == "FM Deviation" || lblMode.Text == "Modulation Rate")
+			if (lblMode.Text == "Frequency Counter" || lblMode.Text == "FM Deviation" || lblMode.Text.StartsWith("Modulation Rate"))
 				Result.RatioValue = CMath.ToBaseFreq(units, i);
 
 			if (lblMode.Text == "AM Depth")
@@ -125,7 +125,7 @@ namespace GelatoGUI
 			if (lblMode.Text == "PM Deviation")
 				Result.RatioValue = CMath.ToBasePMDev(units, i);
 
-			if (lblMode.Text == "Modulation Distortion")
+			if (lblMode.Text.StartsWith("Modulation Distortion"))
 				Result.RatioValue = CMath.ToBaseDistortion(units, i);
 
 			if (lblMode.Text == "RF Power" || lblMode.Text == "Tuned RF Level")
@@ -516,7 +516,7 @@ namespace GelatoGUI
 			// synced and the measurement is not restarted.
 			if (!mnuViewBatch.Checked) // if not propertygrid in batch view mode
 			{
-				if (measMode == MeasurementType.RfLevel && propLabel == "Rbw")
+				if (measMode == MeasurementType.TunedRFLevel && propLabel == "Rbw")
 					MessageBox.Show(this, "Tuned RF Level Calibration is needed for new PSA resolution bandwidth!", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 			
 				if (propLabel == "LowPassFilter")
@@ -524,16 +524,16 @@ namespace GelatoGUI
 					LPFilterType lpfilter = (LPFilterType)e.ChangedItem.Value;
 					// These writes mirror the grid change onto the radio buttons. An unlisted
 					// low-pass value leaves the buttons unchanged.
-					if (lpfilter == LPFilterType.LP_3KHZ) this.btnLP3.Checked = true;
-					if (lpfilter == LPFilterType.LP_15KHZ) this.btnLP15.Checked = true;
-					if (lpfilter == LPFilterType.LP_20KHZ) this.btnLP20.Checked = true;
-					if (lpfilter == LPFilterType.LP_200KHZ) this.btnLP200.Checked = true;
+					if (lpfilter == LPFilterType.Filter3kHz) this.btnLP3.Checked = true;
+					if (lpfilter == LPFilterType.Filter15kHz) this.btnLP15.Checked = true;
+					if (lpfilter == LPFilterType.Filter20kHz) this.btnLP20.Checked = true;
+					if (lpfilter == LPFilterType.Filter250kHz) this.btnLP200.Checked = true;
 				}
 				if (propLabel == "HighPassFilter")
 				{
 					HPFilterType hpfilter = (HPFilterType)e.ChangedItem.Value;
-					if (hpfilter == HPFilterType.HP_20HZ) this.btnHP20.Checked = true;
-					else if (hpfilter == HPFilterType.HP_50HZ) this.btnHP50.Checked = true;
+					if (hpfilter == HPFilterType.Filter20Hz) this.btnHP20.Checked = true;
+					else if (hpfilter == HPFilterType.Filter50Hz) this.btnHP50.Checked = true;
 					else this.btnHP300.Checked = true;
 				}
 				if (propLabel == "Detector")

@@ -367,8 +367,9 @@ namespace GelatoGUI
 		private void loadStateDialog_FileOk(object sender, System.ComponentModel.CancelEventArgs e){
 			if(mnuViewBatch.Checked){
 				try {
-					// batchList is replaced only when the load succeeds. Only a
-					// SerializationException is caught, so other file errors propagate.
+					// batchList is replaced only when the load succeeds. Only the
+					// InvalidOperationException of a file that is not a state is caught, so other
+					// file errors propagate.
 					batchList = xmlHandler.LoadStateFromXML(loadStateDialog.FileName);
 					propertyGrid1.SelectedObject = null;
 					lblBatchMeasureName.Text = "";
@@ -376,7 +377,7 @@ namespace GelatoGUI
 					foreach(Cmd cmdObj in batchList)
 						listView1.Items.Add(new ListViewItem(cmdObj.Name));
 				}
-				catch(SerializationException){
+				catch(InvalidOperationException){
 					MessageBox.Show("File does not contain setup information. Please select a valid setup file.", "File Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				}
 			}
@@ -384,7 +385,7 @@ namespace GelatoGUI
 				try {
 					stdList = xmlHandler.LoadStateFromXML(loadStateDialog.FileName);
 				}
-				catch(SerializationException){
+				catch(InvalidOperationException){
 					MessageBox.Show("File does not contain setup information. Please select a valid setup file.", "File Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 					// Returning here leaves stdList, the parameters and the controls as they were
 					// before the failed load.
@@ -416,39 +417,39 @@ namespace GelatoGUI
 				// measurement starts with the loaded settings.
 				MeasurementButton mBtn = (MeasurementButton) gbxMeasButtons.Controls[activeMeas];
 				LPFilterType lpfilter = amParams.FilterSetup.LowPassFilter;
-				if(lpfilter == LPFilterType.F_3KHZ)
+				if(lpfilter == LPFilterType.Filter3kHz)
 					btnLP3.Checked = true;
-				if(lpfilter == LPFilterType.F_15KHZ)
+				if(lpfilter == LPFilterType.Filter15kHz)
 					btnLP15.Checked = true;
-				if(lpfilter == LPFilterType.F_20KHZ)
+				if(lpfilter == LPFilterType.Filter20kHz)
 					btnLP20.Checked = true;
-				if(lpfilter == LPFilterType.F_200KHZ)
+				if(lpfilter == LPFilterType.Filter250kHz)
 					btnLP200.Checked = true;
 				HPFilterType hpfilter = amParams.FilterSetup.HighPassFilter;
 				// Any high-pass value other than 20 Hz or 50 Hz selects the 300 Hz button.
-				if(hpfilter == HPFilterType.F_20HZ)
+				if(hpfilter == HPFilterType.Filter20Hz)
 					btnHP20.Checked = true;
-				else if(hpfilter == HPFilterType.F_50HZ)
+				else if(hpfilter == HPFilterType.Filter50Hz)
 					btnHP50.Checked = true;
 				else
 					btnHP300.Checked = true;
 				DetectorType detector = amParams.Detector;
-				if(detector == DetectorType.POS_PEAK)
+				if(detector == DetectorType.POSITIVE_PEAK)
 					btnPeakPlus.Checked = true;
-				if(detector == DetectorType.NEG_PEAK)
+				if(detector == DetectorType.NEGATIVE_PEAK)
 					btnPeakMinus.Checked = true;
-				if(detector == DetectorType.PEAK)
+				if(detector == DetectorType.BI_PEAK)
 					btnPeak2.Checked = true;
 				if(detector == DetectorType.RMS)
 					btnRMS.Checked = true;
 				DeemphasisType deemph = fmParams.Deemphasis;
-				if(deemph == DeemphasisType.F_25US)
+				if(deemph == DeemphasisType.USEMPHASIS_25US)
 					btnFM25.Checked = true;
-				if(deemph == DeemphasisType.F_50US)
+				if(deemph == DeemphasisType.USEMPHASIS_50US)
 					btnFM50.Checked = true;
-				if(deemph == DeemphasisType.F_75US)
+				if(deemph == DeemphasisType.USEMPHASIS_75US)
 					btnFM75.Checked = true;
-				if(deemph == DeemphasisType.F_750US)
+				if(deemph == DeemphasisType.USEMPHASIS_750US)
 					btnFM750.Checked = true;
 				AvgStyle style = freqParams.Average.Style;
 				if(style == AvgStyle.NONE)
@@ -644,13 +645,13 @@ namespace GelatoGUI
 						case Agilent.N5530S.MeasurementType.Frequency:
 							totalCount = freqParams.Average.Count;
 							break;
-						case Agilent.N5530S.MeasurementType.RateRMS:
+						case Agilent.N5530S.MeasurementType.Modulation_Rate:
 							totalCount = rateParams.DetectorFilterSetup.DetectorSetup.FilterSetup.Average.Count;
 							break;
-						case Agilent.N5530S.MeasurementType.RatePeak:
+						case Agilent.N5530S.MeasurementType.Modulation_Distortion:
 							totalCount = rateParams.DetectorFilterSetup.DetectorSetup.FilterSetup.Average.Count;
 							break;
-						case Agilent.N5530S.MeasurementType.RFLevel:
+						case Agilent.N5530S.MeasurementType.TunedRFLevel:
 							totalCount = levelParams.Averages;
 							break;
 						case Agilent.N5530S.MeasurementType.RFPower:

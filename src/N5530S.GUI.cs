@@ -34,7 +34,7 @@ namespace GelatoGUI
             mnuFileSaveStateAs.Enabled = true;
 
             // The external reference is stored in Hz and shown in MHz.
-            if (engine.Reference == ReferenceType.External)
+            if (engine.Reference == ReferenceType.EXTERNAL)
             {
                 double tMHz = engine.ReferenceFrequency / 1E6;
                 tbxReference.Text = tMHz.ToString();
@@ -117,13 +117,13 @@ namespace GelatoGUI
                     type = "Modulation Rate";
                     unit = "Hz";
                 }
-                else if (result.Type == MeasurementType.Level)
+                else if (result.Type == MeasurementType.TunedRFLevel)
                 {
                     scpiResult = result_ratio.ToString("0.000");
                     type = "Tuned RF Level";
                     unit = "dBm";
                 }
-                else if (result.Type == MeasurementType.Power)
+                else if (result.Type == MeasurementType.RFPower)
                 {
                     scpiResult = result_ratio.ToString("0.000");
                     type = "RF Power";
@@ -183,7 +183,7 @@ namespace GelatoGUI
                     }
 
                     //Check for RF Level / Power average before publishing results
-                    if (result.Type == MeasurementType.Level)
+                    if (result.Type == MeasurementType.TunedRFLevel)
                     {
                         int averages = levelParams.Averages;
 
@@ -202,17 +202,17 @@ namespace GelatoGUI
                     String Unit = unitLabel1.Unit;
                     String SuffixResult = result_ratio.ToString();    //Result format, reassign in the if-elses
 
-                    // When Ratio is off, only the dB unit gets three decimals and everything else
+                    // When Ratio is on, only the dB unit gets three decimals and everything else
                     // gets two. The per-type formats and setRatio() below run only when Ratio is
-                    // on.
-                    if (Result.Ratio == OnOff.Off) //Off
+                    // off.
+                    if (Result.Ratio == OnOff.ON) //On
                     {
                         if(Unit=="dB")
                             SuffixResult = result_ratio.ToString("0.000");
                         else
                             SuffixResult = result_ratio.ToString("0.00");
                     }
-                    else //On
+                    else //Off
                     {
                         if (result.Type == MeasurementType.AM)  //In AM first click
                         {
@@ -271,7 +271,7 @@ namespace GelatoGUI
                             if (Unit == "kHz")
                                 SuffixResult = result_ratio.ToString("0.00000");
 
-                        }else if (result.Type == MeasurementType.Level) //RF level measurement
+                        }else if (result.Type == MeasurementType.TunedRFLevel) //RF level measurement
                         {
                             SuffixResult = result_ratio.ToString("0.000");
                             if (Unit == "W")
@@ -290,7 +290,7 @@ namespace GelatoGUI
                                     SuffixResult = SuffixResult.Substring(0, SuffixResult.Length - 2) + "00";  //Zero the last two digits of microvolts
                                        
                             }
-                        }else if (result.Type == MeasurementType.Power) //RF power measurement
+                        }else if (result.Type == MeasurementType.RFPower) //RF power measurement
                         {
                             SuffixResult = result_ratio.ToString("0.000");
                             if (Unit == "W")
@@ -729,15 +729,15 @@ namespace GelatoGUI
             {
                 DeemphasisType deemph;
                 if (btn == btnFM25)
-                    deemph = DeemphasisType.d25us;
+                    deemph = DeemphasisType.USEMPHASIS_25US;
                 else if (btn == btnFM50)
-                    deemph = DeemphasisType.d50us;
+                    deemph = DeemphasisType.USEMPHASIS_50US;
                 else if (btn == btnFM75)
-                    deemph = DeemphasisType.d75us;
+                    deemph = DeemphasisType.USEMPHASIS_75US;
                 else if (btn == btnFM750)
-                    deemph = DeemphasisType.d750us;
+                    deemph = DeemphasisType.USEMPHASIS_750US;
                 else
-                    deemph = DeemphasisType.None;
+                    deemph = DeemphasisType.USEMPHASIS_NONE;
 
                 // De-emphasis is set only in the FM and modulation-rate parameter sets. AM and PM
                 // have none.
@@ -764,13 +764,13 @@ namespace GelatoGUI
             {
                 DetectorType d;
                 if (btn == btnPeakPlus)
-                    d = DetectorType.PosPeak;
+                    d = DetectorType.POSITIVE_PEAK;
                 else if (btn == btnPeakMinus)
-                    d = DetectorType.NegPeak;
+                    d = DetectorType.NEGATIVE_PEAK;
                 else if (btn == btnPeak2)
-                    d = DetectorType.Peak2;
+                    d = DetectorType.BI_PEAK;
                 else
-                    d = DetectorType.Norm;
+                    d = DetectorType.RMS;
 
                 // Modulation rate parameters keep their own detector, and this choice does not
                 // change it.
@@ -912,7 +912,7 @@ namespace GelatoGUI
                             engine.MeasureModulationRate(rateParams);
 
                             break;
-                        case MeasurementType.Level:
+                        case MeasurementType.TunedRFLevel:
                             lblRange2.Visible = true;
                             lblRange2.ForeColor = darkGray;
                             lblUncal.Visible = true;
@@ -926,7 +926,7 @@ namespace GelatoGUI
 
                             break;
 
-                        case MeasurementType.Power:
+                        case MeasurementType.RFPower:
                             propertyGrid1.SelectedObject = powerParams;
 
                             foreach (string str in MyConstString.PowerUnit)
