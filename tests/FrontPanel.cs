@@ -86,6 +86,61 @@ namespace GelatoGUI.Tests
 			});
 		}
 
+		/// <summary>Clicks without waiting, for a click that opens a modal dialog.</summary>
+		public void ClickAndGoOn(string menuOrButton)
+		{
+			Form.BeginInvoke((Action)(() => Click(menuOrButton)));
+		}
+
+		/// <summary>Calls a handler without waiting, for one that opens a modal dialog.</summary>
+		public void CallAndGoOn(string method, params object[] args)
+		{
+			Form.BeginInvoke((Action)(() => Call(method, args)));
+		}
+
+		/// <summary>Waits for an open window with the title.</summary>
+		public Form WaitForWindow(string title)
+		{
+			Form window = null;
+			WaitFor(() =>
+			{
+				foreach (Form f in Application.OpenForms)
+					if (f.Text == title)
+						window = f;
+				return window != null;
+			});
+			return window;
+		}
+
+		/// <summary>Checks a radio key or a check key, as a click on it does.</summary>
+		public void Check(string key)
+		{
+			Do(() => Get<ButtonBase>(key).GetType().GetProperty("Checked").SetValue(Get<ButtonBase>(key), true));
+		}
+
+		/// <summary>Clicks a unit in the unit label.</summary>
+		public void ClickUnit(string unit)
+		{
+			Do(() =>
+			{
+				foreach (Control c in Get<UnitLabel>("unitLabel1").Controls)
+					if (c.Text == unit)
+						typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { EventArgs.Empty });
+			});
+		}
+
+		public void WaitForText(string control, string text, int seconds = 10)
+		{
+			try
+			{
+				WaitFor(() => Get<Control>(control).Text == text, seconds);
+			}
+			catch (TimeoutException)
+			{
+				Xunit.Assert.Equal(text, Text(control));
+			}
+		}
+
 		/// <summary>Waits on the UI thread's state.</summary>
 		public void WaitFor(Func<bool> condition, int seconds = 10)
 		{
@@ -103,19 +158,17 @@ namespace GelatoGUI.Tests
 			}
 		}
 
-		/// <summary>Waits for a message box with the title, closes it and gives its form's text.</summary>
-		public string CloseMessageBox(string title)
+		/// <summary>Waits for a message box with the title and closes it.</summary>
+		public void CloseMessageBox(string title)
 		{
-			Form box = null;
-			WaitFor(() =>
-			{
-				foreach (Form f in Application.OpenForms)
-					if (f.Text == title)
-						box = f;
-				return box != null;
-			});
+			Form box = WaitForWindow(title);
 			Do(() => box.Close());
-			return title;
+		}
+
+		/// <summary>Whether the program's message loop ends.</summary>
+		public bool Exited()
+		{
+			return ui.Join(10000);
 		}
 
 		public void Dispose()
