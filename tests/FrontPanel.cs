@@ -35,6 +35,7 @@ namespace GelatoGUI.Tests
 				Application.Run(Form);
 			});
 			ui.SetApartmentState(ApartmentState.STA);
+			ui.IsBackground = true;
 			ui.Start();
 			WaitUntil(() => Form != null && Form.IsHandleCreated);
 			if (waitForStartUp)
@@ -174,8 +175,8 @@ namespace GelatoGUI.Tests
 		public void Dispose()
 		{
 			if (ui.IsAlive)
-				Do(() => Form.Close());
-			ui.Join();
+				Form.BeginInvoke((Action)(() => Form.Close()));
+			ui.Join(10000);
 			FrontPanel.WriteSignal(Signal100MHz);
 		}
 	}

@@ -1,0 +1,58 @@
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace GelatoGUI.Tests
+{
+	public class DialogTests
+	{
+		private static DataGridView Grid(Form dialog)
+		{
+			return dialog.Controls.OfType<DataGridView>().First();
+		}
+
+		[Fact]
+		public void CalibrationFactorsSavedWithOKAreThereWhenTheDialogOpensAgainAndCancelKeepsTheFile()
+		{
+			string saved = File.ReadAllText(CalEditForm.FileName);
+			try
+			{
+				using (FrontPanel p = new FrontPanel())
+				{
+					p.ClickAndGoOn("mnuCalFactors");
+					Form dialog = p.WaitForWindow("Calibration Factors");
+					Assert.Equal("99.0", p.Do(() => Grid(dialog).Rows[1].Cells[1].Value.ToString()));
+					p.Do(() => { Grid(dialog).Rows[1].Cells[1].Value = "97.25"; dialog.AcceptButton.PerformClick(); });
+					p.WaitFor(() => !dialog.Visible);
+
+					p.ClickAndGoOn("mnuCalFactors");
+					p.WaitFor(() => dialog.Visible);
+					Assert.Equal("97.25", p.Do(() => Grid(dialog).Rows[1].Cells[1].Value.ToString()));
+					p.Do(() => { Grid(dialog).Rows[0].Cells[1].Value = "1"; ((Button)dialog.CancelButton).PerformClick(); });
+					p.WaitFor(() => !dialog.Visible);
+				}
+				Assert.Contains("<CalFactor>97.25</CalFactor>", File.ReadAllText(CalEditForm.FileName));
+				Assert.Contains("<CalFactor>98.0</CalFactor>", File.ReadAllText(CalEditForm.FileName));
+			}
+			finally
+			{
+				File.WriteAllText(CalEditForm.FileName, saved);
+			}
+		}
+
+		[Fact]
+		public void HardwareShowsWhichInstrumentsTheEngineHasConnected()
+		{
+			using (FrontPanel p = new FrontPanel(FrontPanel.WithSignal("PowerMeter", "false")))
+			{
+				p.ClickAndGoOn("mnuHardware");
+				Form dialog = p.WaitForWindow("Hardware Settings");
+				Assert.Equal(new[] { "Spectrum Analyzer: Connected", "Power Meter: Not connected" },
+					p.Do(() => dialog.Controls.OfType<Label>().Select(l => l.Text).ToArray()));
+				p.Do(() => dialog.AcceptButton.PerformClick());
+				p.WaitFor(() => !dialog.Visible);
+			}
+		}
+	}
+}
