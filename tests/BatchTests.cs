@@ -1,4 +1,5 @@
 using System.ComponentModel;
+using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using System.Xml;
@@ -53,6 +54,26 @@ namespace GelatoGUI.Tests
 					p.Get<ListView>("listView1").Items[1].Text }));
 				Assert.Equal(2, p.Do(() => p.Get<ListView>("listView1").Items.Count));
 				Assert.Equal(MeasurementType.FM, ((Cmd)p.Get<System.Collections.ArrayList>("batchList")[1]).Type);
+			}
+		}
+
+		[Fact]
+		public void DraggingARowOntoAnotherMovesIt()
+		{
+			using (FrontPanel p = BatchView(0, 1, 2))
+			{
+				p.Do(() =>
+				{
+					ListView list = p.Get<ListView>("listView1");
+					list.Items[0].Selected = true;
+					Rectangle target = list.Items[1].Bounds;
+					Point drop = list.PointToScreen(new Point(target.X + 5, target.Y + target.Height / 2));
+					DataObject data = new DataObject(DataFormats.Text, "Frequency Counter");
+					p.Call("listView1_DragDrop", list, new DragEventArgs(data, 0, drop.X, drop.Y, DragDropEffects.Move, DragDropEffects.Move));
+				});
+				Assert.Equal(new[] { "AM Depth", "Frequency Counter", "FM Deviation" }, p.Do(() => new[] { p.Get<ListView>("listView1").Items[0].Text,
+					p.Get<ListView>("listView1").Items[1].Text, p.Get<ListView>("listView1").Items[2].Text }));
+				Assert.Equal(MeasurementType.Frequency, ((Cmd)p.Get<System.Collections.ArrayList>("batchList")[1]).Type);
 			}
 		}
 

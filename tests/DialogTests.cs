@@ -54,5 +54,19 @@ namespace GelatoGUI.Tests
 				p.WaitFor(() => !dialog.Visible);
 			}
 		}
+	
+		[Fact]
+		public void AboutShowsTheProgramsNameAndVersion()
+		{
+			using (FrontPanel p = new FrontPanel())
+			{
+				p.ClickAndGoOn("mnuAbout");
+				Form dialog = p.WaitForWindow("About");
+				Assert.Equal(new[] { "N5530S Measuring Receiver", "Version 1.0.0.0" },
+					p.Do(() => dialog.Controls.OfType<Label>().Select(l => l.Text).ToArray()));
+				p.Do(() => dialog.AcceptButton.PerformClick());
+				p.WaitFor(() => !dialog.Visible);
+			}
+		}
 	}
 }
