@@ -20,6 +20,7 @@ namespace GelatoGUI.Tests
 			{
 				p.Click(key);
 				Assert.Equal(mode, p.Text("lblMode"));
+				Assert.False(p.Do(() => p.Get<MeasurementButton>("mbtnFrequency").Checked));
 				p.WaitForText("lblResult", reading);
 			}
 		}
