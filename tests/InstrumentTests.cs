@@ -55,6 +55,18 @@ namespace GelatoGUI.Tests
 		}
 
 		[Fact]
+		public void ASignalFileThatCannotBeReadShowsAMeasurementException()
+		{
+			using (FrontPanel p = new FrontPanel())
+			{
+				FrontPanel.WriteSignal("<Signal>");
+				p.ClickAndGoOn("mbtnAM");
+				p.CloseMessageBox("Measurement Exception");
+				Assert.Contains("end of file", p.Do(() => p.Get<string>("exceptionMsg")));
+			}
+		}
+
+		[Fact]
 		public void NoSpectrumAnalyzerKillsTheEngineAndExits()
 		{
 			using (FrontPanel p = new FrontPanel(FrontPanel.WithSignal("SpectrumAnalyzer", "false"), false))
