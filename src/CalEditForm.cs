@@ -126,7 +126,7 @@ namespace GelatoGUI
 		{
 			dgvCalFactors.EndEdit();
 			BindingContext[calFactors.Tables[0]].EndCurrentEdit();
-			calFactors.WriteXml(FileName);
+			calFactors.WriteXml(FileName, XmlWriteMode.WriteSchema);
 		}
 	}
 }

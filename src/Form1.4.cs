@@ -403,12 +403,11 @@ namespace GelatoGUI
 				powerParams = (CRFPowerSetup) stdList[6];
 				levelParams = (CRFLevelSetup) stdList[7];
 				activeMeas = (int) stdList[8];
-				btnRatio.Checked = (bool) stdList[9];
-				tbxRatio.Text = (string)stdList[RATIO_VALUE];
-				cmbRatio.SelectedIndex = (int) stdList[RATIO_UNIT];
 				btnTuningManual.Checked = (bool) stdList[TUNE_STATE];
 				tbxTuning.Text = (string) stdList[TUNE_VALUE];
 				cmbTuning.SelectedIndex = (int) stdList[TUNE_UNIT];
+				if(btnTuningManual.Checked)
+					btnTuningOK_Click(this, EventArgs.Empty);
 				btnRangingManual.Checked = (bool) stdList[RANGE_STATE];
 				numericUpDown1.Value = (decimal) stdList[RANGE_VALUE];
 
@@ -457,7 +456,15 @@ namespace GelatoGUI
 				if(style == AvgStyle.PEAK_HOLD)
 					calBtnPeakHold.Checked = true;
 
+				// The button is unchecked first, so the click also restarts a measurement that is
+				// already running. The ratio is restored after the click, which sets Normal.
+				mBtn.Checked = false;
 				mBtn.PerformClick();
+				btnRatio.Checked = (bool) stdList[9];
+				tbxRatio.Text = (string)stdList[RATIO_VALUE];
+				cmbRatio.SelectedIndex = (int) stdList[RATIO_UNIT];
+				if(btnRatio.Checked)
+					btnRatioOK_Click(this, EventArgs.Empty);
 			}
 		}
 

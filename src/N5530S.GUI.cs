@@ -955,7 +955,7 @@ namespace GelatoGUI
             CalibrationButton btn = (CalibrationButton)sender;
             // All calibration buttons are locked while one is running, and the measurement keys
             // are disabled. If the needed instrument is not connected, the button is released and
-            // the buttons are unlocked again.
+            // the buttons and keys are unlocked again.
             if (btn.Checked)
             {
                 calBtnZero.Enabled = false;
@@ -978,6 +978,7 @@ namespace GelatoGUI
                     calBtnZero.Enabled = true;
                     calBtnPM.Enabled = true;
                     calBtnSA.Enabled = true;
+                    EnableKeysForCal(true);
                 }
             }
             else

@@ -11,7 +11,6 @@ namespace GelatoGUI
 	/// </summary>
 	public class UnitLabel : UserControl
 	{
-		private const int UnitWidth = 44;
 		private const int RowHeight = 14;
 
 		public event UnitChangedEventHandler UnitChanged;
@@ -60,6 +59,16 @@ namespace GelatoGUI
 			}
 		}
 
+		/// <summary>
+		/// The units share the control's width.
+		/// </summary>
+		protected override void OnLayout(LayoutEventArgs e)
+		{
+			base.OnLayout(e);
+			for (int i = 0; i < Controls.Count; i++)
+				Controls[i].Bounds = new Rectangle(i * Width / Controls.Count, 0, Width / Controls.Count, RowHeight);
+		}
+
 		private void ShowUnits()
 		{
 			string[] units;
@@ -83,7 +92,6 @@ namespace GelatoGUI
 				Label lbl = new Label();
 				lbl.Text = units[i];
 				lbl.TextAlign = ContentAlignment.MiddleCenter;
-				lbl.Bounds = new Rectangle(i * UnitWidth, 0, UnitWidth, RowHeight);
 				lbl.Cursor = Cursors.Hand;
 				lbl.Click += new EventHandler(unit_Click);
 				Controls.Add(lbl);

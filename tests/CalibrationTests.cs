@@ -38,6 +38,17 @@ namespace GelatoGUI.Tests
 		}
 
 		[Fact]
+		public void ZeroingWithoutAPowerMeterReleasesTheKeysAndMenus()
+		{
+			using (FrontPanel p = new FrontPanel(FrontPanel.WithSignal("PowerMeter", "false")))
+			{
+				p.Check("calBtnZero");
+				Assert.True(p.Do(() => !p.Get<CalibrationButton>("calBtnZero").Checked && p.Get<Control>("mbtnAM").Enabled
+					&& p.Get<MenuItem>("mnuFile").Enabled && p.Get<MenuItem>("mnuUtilities").Enabled));
+			}
+		}
+
+		[Fact]
 		public void UncalShowsOnTunedLevelUntilTheAnalyzerIsCalibrated()
 		{
 			using (FrontPanel p = new FrontPanel())

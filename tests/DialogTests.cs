@@ -1,3 +1,4 @@
+using System.Data;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -34,6 +35,31 @@ namespace GelatoGUI.Tests
 				}
 				Assert.Contains("<CalFactor>97.25</CalFactor>", File.ReadAllText(CalEditForm.FileName));
 				Assert.Contains("<CalFactor>98.0</CalFactor>", File.ReadAllText(CalEditForm.FileName));
+			}
+			finally
+			{
+				File.WriteAllText(CalEditForm.FileName, saved);
+			}
+		}
+
+		[Fact]
+		public void CalibrationFactorsOpenEmptyAfterEveryRowWasDeletedAndSaved()
+		{
+			string saved = File.ReadAllText(CalEditForm.FileName);
+			try
+			{
+				using (FrontPanel p = new FrontPanel())
+				{
+					p.ClickAndGoOn("mnuCalFactors");
+					Form dialog = p.WaitForWindow("Calibration Factors");
+					p.Do(() => { foreach (DataRow row in ((DataTable)Grid(dialog).DataSource).Select()) row.Delete(); dialog.AcceptButton.PerformClick(); });
+					p.WaitFor(() => !dialog.Visible);
+
+					p.ClickAndGoOn("mnuCalFactors");
+					p.WaitFor(() => dialog.Visible);
+					Assert.Equal(0, p.Do(() => ((DataTable)Grid(dialog).DataSource).Rows.Count));
+					p.Do(() => ((Button)dialog.CancelButton).PerformClick());
+				}
 			}
 			finally
 			{

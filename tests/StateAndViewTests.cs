@@ -35,6 +35,41 @@ namespace GelatoGUI.Tests
 		}
 
 		[Fact]
+		public void StateLoadedInTheRunningMeasurementRestoresItsSetupRatioAndTuning()
+		{
+			string file = Path.GetTempFileName();
+			using (FrontPanel p = new FrontPanel())
+			{
+				p.Click("mbtnRFLevel");
+				p.Click("mnuViewAdvanced");
+				p.Do(() => p.Get<CRFLevelSetup>("levelParams").Averages = 3);
+				p.Check("btnTuningManual");
+				p.Do(() => { p.Get<TextBox>("tbxTuning").Text = "120"; p.Get<ComboBox>("cmbTuning").SelectedIndex = 2; });
+				p.Click("btnTuningOK");
+				p.Check("btnRatio");
+				p.Do(() => p.Get<TextBox>("tbxRatio").Text = "-100");
+				p.Click("btnRatioOK");
+				p.WaitForText("lblResult", "-40.000");
+				p.Do(() => p.Get<SaveFileDialog>("saveStateDialog").FileName = file);
+				p.Call("saveStateDialog_FileOk", null, new CancelEventArgs());
+
+				p.Do(() => p.Get<CRFLevelSetup>("levelParams").Averages = 1);
+				p.Do(() => p.Get<TextBox>("tbxTuning").Text = "100");
+				p.Click("btnTuningOK");
+				p.Check("btnNormal");
+				p.WaitForText("lblResult", "-10.000");
+
+				p.Do(() => p.Get<OpenFileDialog>("loadStateDialog").FileName = file);
+				p.Call("loadStateDialog_FileOk", null, new CancelEventArgs());
+				Assert.True(p.Do(() => p.Get<RadioButton>("btnRatio").Checked));
+				Assert.Equal("-100", p.Text("tbxRatio"));
+				Assert.Equal(120e6, p.Get<MeasurementEngine>("engine").Frequency);
+				p.WaitForText("lblResult", "-40.000");
+				p.WaitForText("lblAverage", "Avg/Total: 3 / 3");
+			}
+		}
+
+		[Fact]
 		public void PresetRestoresTheDefaultSetupsAndStartsTheFrequencyCounter()
 		{
 			using (FrontPanel p = new FrontPanel())
