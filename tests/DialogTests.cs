@@ -1,3 +1,4 @@
+using System;
 using System.Data;
 using System.IO;
 using System.Linq;
@@ -13,11 +14,24 @@ namespace GelatoGUI.Tests
 			return dialog.Controls.OfType<DataGridView>().First();
 		}
 
-		[Fact]
-		public void CalibrationFactorsSavedWithOKAreThereWhenTheDialogOpensAgainAndCancelKeepsTheFile()
+		/// <summary>Runs the test and puts the calibration factor file back as it was.</summary>
+		private static void KeepingCalFactors(Action test)
 		{
 			string saved = File.ReadAllText(CalEditForm.FileName);
 			try
+			{
+				test();
+			}
+			finally
+			{
+				File.WriteAllText(CalEditForm.FileName, saved);
+			}
+		}
+
+		[Fact]
+		public void CalibrationFactorsSavedWithOKAreThereWhenTheDialogOpensAgainAndCancelKeepsTheFile()
+		{
+			KeepingCalFactors(() =>
 			{
 				using (FrontPanel p = new FrontPanel())
 				{
@@ -35,18 +49,13 @@ namespace GelatoGUI.Tests
 				}
 				Assert.Contains("<CalFactor>97.25</CalFactor>", File.ReadAllText(CalEditForm.FileName));
 				Assert.Contains("<CalFactor>98.0</CalFactor>", File.ReadAllText(CalEditForm.FileName));
-			}
-			finally
-			{
-				File.WriteAllText(CalEditForm.FileName, saved);
-			}
+			});
 		}
 
 		[Fact]
 		public void CalibrationFactorsOpenEmptyAfterEveryRowWasDeletedAndSaved()
 		{
-			string saved = File.ReadAllText(CalEditForm.FileName);
-			try
+			KeepingCalFactors(() =>
 			{
 				using (FrontPanel p = new FrontPanel())
 				{
@@ -60,11 +69,7 @@ namespace GelatoGUI.Tests
 					Assert.Equal(0, p.Do(() => ((DataTable)Grid(dialog).DataSource).Rows.Count));
 					p.Do(() => ((Button)dialog.CancelButton).PerformClick());
 				}
-			}
-			finally
-			{
-				File.WriteAllText(CalEditForm.FileName, saved);
-			}
+			});
 		}
 
 		[Fact]
