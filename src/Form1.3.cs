@@ -280,9 +280,9 @@ namespace GelatoGUI
 				lblReference.ForeColor = Color.Red;
 				tbxReference.Enabled = true;
 				engine.Reference = ReferenceType.EXTERNAL;
-				// Switching to external sends the current box text at once. A non-numeric entry
-				// throws here, since this handler has no catch.
-				engine.ReferenceFrequency = Convert.ToDouble(tbxReference.Text) * 1e6; // note: engine takes in Hz, but GUI takes in MHz
+				// Switching to external sends the current box text at once, checked and clipped to
+				// 1-30 MHz as Apply does; an invalid entry is reported and the last valid one kept.
+				btnReferenceOK_Click(this, EventArgs.Empty);
 				toolTipReference.Active = true;
 				
 				setToolTipText(toolTipReference);
@@ -627,7 +627,7 @@ namespace GelatoGUI
 		{
 			RadioButton btn = (RadioButton)sender;
 			Graphics g = e.Graphics;
-			g.FillRectangle(new SolidBrush(System.Drawing.Color.FromKnownColor(KnownColor.Control)), 0, 0, g.ClipBounds.Width, g.ClipBounds.Height);
+			g.FillRectangle(SystemBrushes.Control, 0, 0, g.ClipBounds.Width, g.ClipBounds.Height);
 			Image img;
 			
 			if (btn.Checked)
@@ -649,7 +649,7 @@ namespace GelatoGUI
 			Console.WriteLine("Button paint called.");
 			Button btn = (Button)sender;
 			Graphics g = e.Graphics;
-			g.FillRectangle(new SolidBrush(System.Drawing.Color.FromKnownColor(KnownColor.Control)), 0, 0, g.ClipBounds.Width, g.ClipBounds.Height);
+			g.FillRectangle(SystemBrushes.Control, 0, 0, g.ClipBounds.Width, g.ClipBounds.Height);
 			Image img;
 			// buttonDown lets a repaint during a press keep showing the pressed image that
 			// MouseDown drew directly.
@@ -672,13 +672,14 @@ namespace GelatoGUI
 
 				Console.WriteLine("Button mouse down called.");
 				Graphics g = btnPreset.CreateGraphics();
-				g.FillRectangle(new SolidBrush(System.Drawing.Color.FromKnownColor(KnownColor.Control)), 0, 0, g.ClipBounds.Width, g.ClipBounds.Height);
+				g.FillRectangle(SystemBrushes.Control, 0, 0, g.ClipBounds.Width, g.ClipBounds.Height);
 				Image img = this.buttonOn;
 				g.DrawImage(img, 
 					0, 
 					0, 
 					g.ClipBounds.Width, 
 					g.ClipBounds.Height);
+				g.Dispose();
 			}		
 		}
 		
@@ -690,13 +691,14 @@ namespace GelatoGUI
 
 				Console.WriteLine("Button mouse up called.");
 				Graphics g = btnPreset.CreateGraphics();
-				g.FillRectangle(new SolidBrush(System.Drawing.Color.FromKnownColor(KnownColor.Control)), 0, 0, g.ClipBounds.Width, g.ClipBounds.Height);
+				g.FillRectangle(SystemBrushes.Control, 0, 0, g.ClipBounds.Width, g.ClipBounds.Height);
 				Image img = this.buttonOff;
 				g.DrawImage(img, 
 					0, 
 					0, 
 					g.ClipBounds.Width, 
 					g.ClipBounds.Height);
+				g.Dispose();
 			}
 		}
 		

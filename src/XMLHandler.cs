@@ -27,20 +27,21 @@ namespace GelatoGUI
 			// as the first argument. The XMLSerializer appears to not be able to serialize
 			// the ArrayList succesfully (bug in .NET) so we need to use this wrapper class.
 			MeasurementList md = new MeasurementList();
-			System.IO.Stream xmlout = File.Open(filename, FileMode.Create);
-			XmlSerializer xmls = new XmlSerializer(md.GetType(), "N5530S");
-			md.Measurements = l;
-			xmls.Serialize( xmlout, md );
-			xmlout.Close();
+			using (System.IO.Stream xmlout = File.Open(filename, FileMode.Create)) {
+				XmlSerializer xmls = new XmlSerializer(md.GetType(), "N5530S");
+				md.Measurements = l;
+				xmls.Serialize( xmlout, md );
+			}
 		}
 
 		public ArrayList LoadStateFromXML(string filename) {
 			// Must use the same wrapper type and "N5530S" namespace as SaveStateAsXML, or
 			// deserialization will not match the saved root.
-			System.IO.Stream xmlout = File.Open(filename, FileMode.Open);
-			XmlSerializer xs = new XmlSerializer(typeof(MeasurementList), "N5530S");
-			MeasurementList d = (MeasurementList)xs.Deserialize(xmlout);
-			xmlout.Close();
+			MeasurementList d;
+			using (System.IO.Stream xmlout = File.Open(filename, FileMode.Open)) {
+				XmlSerializer xs = new XmlSerializer(typeof(MeasurementList), "N5530S");
+				d = (MeasurementList)xs.Deserialize(xmlout);
+			}
 
 			return d.Measurements;
 		}
@@ -82,15 +83,17 @@ namespace GelatoGUI
 			XmlNode batchResult = doc.CreateNode(XmlNodeType.Element, "batch_results", "");
 			doc.AppendChild(batchResult);
 
+			// One instant for all the date and time fields.
+			DateTime now = DateTime.Now;
 			XmlNode date = doc.CreateNode(XmlNodeType.Element, "date", "");
 			batchResult.AppendChild(date);
 
 			XmlNode month = doc.CreateNode(XmlNodeType.Element,"month","");
-			month.InnerText = DateTime.Now.Month.ToString();
+			month.InnerText = now.Month.ToString();
 			XmlNode day = doc.CreateNode(XmlNodeType.Element,"day","");
-			day.InnerText = DateTime.Now.Day.ToString();
+			day.InnerText = now.Day.ToString();
 			XmlNode year = doc.CreateNode(XmlNodeType.Element,"year","");
-			year.InnerText = DateTime.Now.Year.ToString();
+			year.InnerText = now.Year.ToString();
 
 			date.AppendChild(month);
 			date.AppendChild(day);
@@ -100,11 +103,11 @@ namespace GelatoGUI
 			batchResult.AppendChild(time);
 			
 			XmlNode hour = doc.CreateNode(XmlNodeType.Element,"hour","");
-			hour.InnerText = DateTime.Now.Hour.ToString();
+			hour.InnerText = now.Hour.ToString();
 			XmlNode minute = doc.CreateNode(XmlNodeType.Element,"minute","");
-			minute.InnerText = DateTime.Now.Minute.ToString();
+			minute.InnerText = now.Minute.ToString();
 			XmlNode second = doc.CreateNode(XmlNodeType.Element,"second","");
-			second.InnerText = DateTime.Now.Second.ToString();
+			second.InnerText = now.Second.ToString();
 
 			time.AppendChild(hour);
 			time.AppendChild(minute);
@@ -117,25 +120,24 @@ namespace GelatoGUI
 				XmlNode name = doc.CreateNode(XmlNodeType.Element, "name", "");
 				name.InnerText = "";
 				// All words but the last two form the name, e.g. "Peak Power 3.2 dBm" gives name
-				// "Peak Power", value "3.2", unit "dBm". A line with fewer than two words makes
-				// the index below negative and throws.
+				// "Peak Power", value "3.2", unit "dBm". A line of one word is a name alone.
 				for (int i=0; i<measAL.Count-2; i++){
 					name.InnerText += measAL[i];
 					if (i < measAL.Count-3) name.InnerText += " ";
 				}
+				if (measAL.Count == 1) name.InnerText = (string)measAL[0];
 				XmlNode value = doc.CreateNode(XmlNodeType.Element, "value", "");
-				value.InnerText = (string)measAL[measAL.Count-2];
+				value.InnerText = measAL.Count > 1 ? (string)measAL[measAL.Count-2] : "";
 				XmlNode unit = doc.CreateNode(XmlNodeType.Element, "unit", "");
-				unit.InnerText = (string)measAL[measAL.Count-1];
+				unit.InnerText = measAL.Count > 1 ? (string)measAL[measAL.Count-1] : "";
 
 				meas.AppendChild(name);
 				meas.AppendChild(value);
 				meas.AppendChild(unit);
 			}
 			
-			// The writer uses ASCII although the declaration says ISO-8859-1, so characters above
-			// 127 are not written as themselves.
-			XmlTextWriter wr = new XmlTextWriter(filename, Encoding.ASCII);
+			// The writer uses ISO-8859-1, as the declaration says.
+			XmlTextWriter wr = new XmlTextWriter(filename, Encoding.GetEncoding("ISO-8859-1"));
 			wr.Formatting = Formatting.Indented;
 			doc.WriteContentTo((XmlWriter)wr);
 			wr.Flush();

@@ -126,6 +126,10 @@ namespace GelatoGUI.Tests
 			Assert.Equal("AM Depth", m["name"].InnerText);
 			Assert.Equal("30.00", m["value"].InnerText);
 			Assert.Equal("%", m["unit"].InnerText);
+
+			new XMLHandler().SaveResultsAsXML("Measurement Value\r\nPreset\r\n", file);
+			doc.Load(file);
+			Assert.Equal("Preset", doc.SelectSingleNode("/batch_results/measurement/name").InnerText);
 		}
 
 		[Fact]

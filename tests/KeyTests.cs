@@ -63,8 +63,13 @@ namespace GelatoGUI.Tests
 				p.Click("btnReferenceOK");
 				Assert.Equal(30e6, engine.ReferenceFrequency);
 				Assert.Equal("Reference frequency was clipped to 30 MHz", p.Text("lblError"));
+				p.Do(() => p.Get<System.Windows.Forms.TextBox>("tbxReference").Text = "x");
 				p.Check("btnReferenceInternal");
 				Assert.Equal(ReferenceType.INTERNAL, engine.Reference);
+				p.Check("btnReferenceExternal");
+				Assert.Equal(30e6, engine.ReferenceFrequency);
+				Assert.Equal("30", p.Text("tbxReference"));
+				p.Check("btnReferenceInternal");
 
 				p.Check("btnRangingManual");
 				Assert.False(engine.IsAutoRange);
