@@ -30,10 +30,9 @@ namespace GelatoGUI
 			rateParams.DetectorFilterSetup.DetectorSetup.FilterSetup.Average.Style = styleValue;
 			freqParams.Average.Style = styleValue;
 
-			// Indices 6 and 7 in gbxMeasButtons are RF level and frequency reference, which are
-			// not restarted here. Every other measurement is aborted and rerun so the new average
-			// style takes effect.
-			if (activeMeas != 6 && activeMeas != 7) // determines if not in RFLevel/FreqRef measurement
+			// RF power and tuned RF level are not restarted here. Every other measurement is aborted
+			// and rerun so the new average style takes effect.
+			if (activeMeas != POWER_PARAMS && activeMeas != LEVEL_PARAMS) // determines if not in RF power/level measurement
 			{
 				// abort and restart the measurement
 				engine.Abort();
@@ -145,12 +144,12 @@ namespace GelatoGUI
 			try
 			{
 				number = Convert.ToDouble(tbxRatio.Text); // number must be convertible to double
-				// Zero is rejected along with negatives. RF level and frequency reference accept a
+				// Zero is rejected along with negatives. RF power and tuned RF level accept a
 				// non-positive value only when the unit is dB or dBm.
 				if(number <= 0) // depending on measurements, ratio must be positive or negative
 				{
-					if (activeMeas == 6 || activeMeas == 7) // RF level or FRef
-						if (cmbRatio.Text != "dB" && cmbRatio.Text != "dBm") // RF Level and FRef need a dB or dBm reference
+					if (activeMeas == POWER_PARAMS || activeMeas == LEVEL_PARAMS) // RF power or level
+						if (cmbRatio.Text != "dB" && cmbRatio.Text != "dBm") // RF power and level need a dB or dBm reference
 						{
 							DisplayError(tbxRatio.Text + " " + cmbRatio.Text + " is invalid: Ratio input can only be a negative value in dBm");
 							tbxRatio.Text = prevRatioText;
@@ -742,12 +741,12 @@ namespace GelatoGUI
 			this.lblBatchMeasureName.Visible = false;
 
 			this.propertyGrid1.Location = new Point(pnlOptionGroups.Location.X 
-				+ pnlOptionGroups.Width + RATIO_VALUE, 
+				+ pnlOptionGroups.Width + 10, 
 				pnlOptionGroups.Location.Y + 5);
 
 			this.propertyGrid1.Size = new Size(pbxDisplay.Width 
 				- pnlOptionGroups.Width - 25,
-				pnlOptionGroups.Height - RATIO_VALUE);
+				pnlOptionGroups.Height - 10);
 
 			mnuFileLoadState.Text = "Load State...";
 			mnuFileSaveState.Text = "Save State";

@@ -75,7 +75,7 @@ namespace GelatoGUI
 				
 				//Moving location of 3 buttons
 				calBtnZero.Location = new Point(pnlOptionGroups.Location.X + btnRangingAuto.Location.X, pnlOptionGroups.Location.Y + groupBoxCal.Location.Y + groupBoxCal.Height/2 - 5);
-				calBtnPM.Location = new Point(pnlOptionGroups.Location.X + btnRangingAuto.Location.X + groupBoxCal.Width/3 - RATIO_VALUE, pnlOptionGroups.Location.Y + groupBoxCal.Location.Y + groupBoxCal.Height/2 - 5);
+				calBtnPM.Location = new Point(pnlOptionGroups.Location.X + btnRangingAuto.Location.X + groupBoxCal.Width/3 - 10, pnlOptionGroups.Location.Y + groupBoxCal.Location.Y + groupBoxCal.Height/2 - 5);
 				calBtnSA.Location = new Point(pnlOptionGroups.Location.X + btnRangingAuto.Location.X + groupBoxCal.Width*2/3 - 20, pnlOptionGroups.Location.Y + groupBoxCal.Location.Y + groupBoxCal.Height/2 - 5);
 				calBtnZero.Appearance = Appearance.Normal;
 				calBtnPM.Appearance = Appearance.Normal;
@@ -141,7 +141,7 @@ namespace GelatoGUI
 				mnuRestart.Enabled = false;
 				
 				//Looks of properyGrid1
-				propertyGrid1.Location = new Point(pnlBatchMode.Location.X + pnlBatchMode.Width + RATIO_VALUE, pnlBatchMode.Location.Y);
+				propertyGrid1.Location = new Point(pnlBatchMode.Location.X + pnlBatchMode.Width + 10, pnlBatchMode.Location.Y);
 				// The grid fills the width left of the display beside the batch panel, and its
 				// selection is cleared so it shows no standard-mode parameters.
 				propertyGrid1.Size = new Size(pbxDisplay.Width - pnlBatchMode.Width - 25, pnlBatchMode.Height);
@@ -344,8 +344,8 @@ namespace GelatoGUI
 			else{
 				// These slots must use the same indices that loadStateDialog_FileOk reads back,
 				// and stdList must already hold enough entries, as Preset builds it.
-				stdList[8] = activeMeas;
-				stdList[9] = btnRatio.Checked;
+				stdList[ACTIVE_MEAS] = activeMeas;
+				stdList[RATIO_STATE] = btnRatio.Checked;
 				stdList[RATIO_VALUE] = tbxRatio.Text;
 				stdList[RATIO_UNIT] = cmbRatio.SelectedIndex;
 				stdList[TUNE_STATE] = btnTuningManual.Checked;
@@ -395,14 +395,14 @@ namespace GelatoGUI
 				// The stdList layout must match the order built in Preset: 0 to 7 are the
 				// parameter objects, 8 is activeMeas and 9 is the ratio button state. Slot 5 holds
 				// a second copy of rateParams and is not read back.
-				freqParams = (CDirectFreqSetup) stdList[0];
-				amParams = (CDemodLevelSetup) stdList[1];
-				fmParams = (CFMDemodSetup) stdList[2];
-				pmParams = (CDemodLevelSetup) stdList[3];
-				rateParams = (CDemodMeasSetup) stdList[4];
-				powerParams = (CRFPowerSetup) stdList[6];
-				levelParams = (CRFLevelSetup) stdList[7];
-				activeMeas = (int) stdList[8];
+				freqParams = (CDirectFreqSetup) stdList[FREQ_PARAMS];
+				amParams = (CDemodLevelSetup) stdList[AM_PARAMS];
+				fmParams = (CFMDemodSetup) stdList[FM_PARAMS];
+				pmParams = (CDemodLevelSetup) stdList[PM_PARAMS];
+				rateParams = (CDemodMeasSetup) stdList[RATE_PARAMS];
+				powerParams = (CRFPowerSetup) stdList[POWER_PARAMS];
+				levelParams = (CRFLevelSetup) stdList[LEVEL_PARAMS];
+				activeMeas = (int) stdList[ACTIVE_MEAS];
 				btnTuningManual.Checked = (bool) stdList[TUNE_STATE];
 				tbxTuning.Text = (string) stdList[TUNE_VALUE];
 				cmbTuning.SelectedIndex = (int) stdList[TUNE_UNIT];
@@ -460,7 +460,7 @@ namespace GelatoGUI
 				// already running. The ratio is restored after the click, which sets Normal.
 				mBtn.Checked = false;
 				mBtn.PerformClick();
-				btnRatio.Checked = (bool) stdList[9];
+				btnRatio.Checked = (bool) stdList[RATIO_STATE];
 				tbxRatio.Text = (string)stdList[RATIO_VALUE];
 				cmbRatio.SelectedIndex = (int) stdList[RATIO_UNIT];
 				if(btnRatio.Checked)
@@ -514,9 +514,9 @@ namespace GelatoGUI
 		#region Others
 		private void setRatio(){
 			string ratio = result.Value.ToString();
-			// The displayed ratio is cut to TUNE_UNIT characters so it fits the text box.
-			if(ratio.Length > TUNE_UNIT)
-				tbxRatio.Text = ratio.Substring(0, TUNE_UNIT);
+			// The displayed ratio is cut to 14 characters so it fits the text box.
+			if(ratio.Length > 14)
+				tbxRatio.Text = ratio.Substring(0, 14);
 			else
 				tbxRatio.Text = ratio;
 		}

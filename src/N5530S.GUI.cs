@@ -685,7 +685,7 @@ namespace GelatoGUI
                 // activeMeas 0, 6 and 7 are Frequency, Power and Level. These do not use the
                 // filter, so only the other measurements are aborted and restarted with the new
                 // setting.
-                if (activeMeas != 0 && activeMeas != 6 && activeMeas != 7)
+                if (activeMeas != FREQ_PARAMS && activeMeas != POWER_PARAMS && activeMeas != LEVEL_PARAMS)
                 {
                     engine.Abort();
                     engine.PreviousMeasure();
@@ -714,7 +714,7 @@ namespace GelatoGUI
                 rateParams.DetectorFilterSetup.DetectorSetup.FilterSetup.LowPassFilter = lp;
                 propertyGrid1.Refresh();
 
-                if (activeMeas != 0 && activeMeas != 6 && activeMeas != 7)
+                if (activeMeas != FREQ_PARAMS && activeMeas != POWER_PARAMS && activeMeas != LEVEL_PARAMS)
                 {
                     engine.Abort();
                     engine.PreviousMeasure();
@@ -747,7 +747,7 @@ namespace GelatoGUI
 
                 // De-emphasis applies only to FM, ModRate and ModDist, so only those are
                 // restarted.
-                if (activeMeas == 2 || activeMeas == 4 || activeMeas == 5)    //FM, ModRate and ModDist measurements
+                if (activeMeas == FM_PARAMS || activeMeas == RATE_PARAMS || activeMeas == DIST_PARAMS)    //FM, ModRate and ModDist measurements
                 {
                     engine.Abort();
                     engine.PreviousMeasure();
@@ -779,7 +779,7 @@ namespace GelatoGUI
                 pmParams.Detector = d;
                 propertyGrid1.Refresh();
 
-                if (activeMeas != 0 && activeMeas != 6 && activeMeas != 7)
+                if (activeMeas != FREQ_PARAMS && activeMeas != POWER_PARAMS && activeMeas != LEVEL_PARAMS)
                 {
                     engine.Abort();
                     engine.PreviousMeasure();
