@@ -74,26 +74,26 @@ namespace GelatoGUI
             {
                 // Batch lines use fixed formats per type, independent of the unit chosen in
                 // standard view. Frequency uses the raw ToString() text, cut to 10 characters.
-                double result_ratio = result.Value;
-                string scpiResult = result_ratio.ToString();    //Displayed batch result, reassigned below
+                double value = result.Value;
+                string resultText = value.ToString();    //Displayed batch result, reassigned below
                 string type = "";
                 string unit = "";
 
                 if (result.Type == MeasurementType.AM)
                 {
-                    scpiResult = result_ratio.ToString("0.00");
+                    resultText = value.ToString("0.00");
                     type = "AM Depth";
                     unit = "%";
                 }
                 else if (result.Type == MeasurementType.FM)
                 {
-                    scpiResult = result_ratio.ToString("0.00");
+                    resultText = value.ToString("0.00");
                     type = "FM Deviation";
                     unit = "Hz";
                 }
                 else if (result.Type == MeasurementType.PM)
                 {
-                    scpiResult = result_ratio.ToString("0.0000");
+                    resultText = value.ToString("0.0000");
                     type = "PM Deviation";
                     unit = "rad";
                 }
@@ -103,29 +103,29 @@ namespace GelatoGUI
                     unit = "Hz";
                     // Only the first 10 characters of the frequency are kept. Long values
                     // therefore lose trailing digits rather than being rounded.
-                    if (scpiResult.Length > 10) scpiResult = scpiResult.Remove(10, scpiResult.Length - 10);
+                    if (resultText.Length > 10) resultText = resultText.Remove(10, resultText.Length - 10);
                 }
                 else if (result.Type == MeasurementType.Modulation_Distortion)
                 {
                     type = "Modulation Distortion";
                     unit = "%";
-                    scpiResult = result_ratio.ToString("0.000");
+                    resultText = value.ToString("0.000");
                 }
                 else if (result.Type == MeasurementType.Modulation_Rate)
                 {
-                    scpiResult = result_ratio.ToString("0.00");
+                    resultText = value.ToString("0.00");
                     type = "Modulation Rate";
                     unit = "Hz";
                 }
                 else if (result.Type == MeasurementType.TunedRFLevel)
                 {
-                    scpiResult = result_ratio.ToString("0.000");
+                    resultText = value.ToString("0.000");
                     type = "Tuned RF Level";
                     unit = "dBm";
                 }
                 else if (result.Type == MeasurementType.RFPower)
                 {
-                    scpiResult = result_ratio.ToString("0.000");
+                    resultText = value.ToString("0.000");
                     type = "RF Power";
                     unit = "dBm";
                 }
@@ -135,7 +135,7 @@ namespace GelatoGUI
                     // Each line holds the type padded to 35 characters, then the value and unit
                     // padded to 40. The whole text box string is rebuilt on every result, so the
                     // cost grows with the batch length.
-                    tbxBatchResults.Text = tbxBatchResults.Text + type.PadRight(35) + (scpiResult + " " + unit).PadRight(40) + "\r\n";
+                    tbxBatchResults.Text = tbxBatchResults.Text + type.PadRight(35) + (resultText + " " + unit).PadRight(40) + "\r\n";
                 }
                 else
                 {
@@ -198,9 +198,9 @@ namespace GelatoGUI
 
                     // The value is converted into the unit currently chosen in unitLabel1, so the
                     // format branches below key on that unit string.
-                    double result_ratio = result.DerivedValue(unitLabel1.Unit);
+                    double value = result.DerivedValue(unitLabel1.Unit);
                     String Unit = unitLabel1.Unit;
-                    String SuffixResult = result_ratio.ToString();    //Result format, reassign in the if-elses
+                    String resultText = value.ToString();    //Result format, reassign in the if-elses
 
                     // When Ratio is on, only the dB unit gets three decimals and everything else
                     // gets two. The per-type formats and setRatio() below run only when Ratio is
@@ -208,31 +208,31 @@ namespace GelatoGUI
                     if (Result.Ratio == OnOff.ON) //On
                     {
                         if(Unit=="dB")
-                            SuffixResult = result_ratio.ToString("0.000");
+                            resultText = value.ToString("0.000");
                         else
-                            SuffixResult = result_ratio.ToString("0.00");
+                            resultText = value.ToString("0.00");
                     }
                     else //Off
                     {
                         if (result.Type == MeasurementType.AM)  //In AM first click
                         {
-                            SuffixResult = result_ratio.ToString("0.00");
+                            resultText = value.ToString("0.00");
                             if (Unit == "dB")                                
-                                SuffixResult = result_ratio.ToString("0.000");
+                                resultText = value.ToString("0.000");
                             
                         }
                         else if (result.Type == MeasurementType.FM) //In FM first click
                         {
-                            SuffixResult = result_ratio.ToString("0.00");
+                            resultText = value.ToString("0.00");
                             if (Unit == "kHz")
-                                SuffixResult = result_ratio.ToString("0.00000");
+                                resultText = value.ToString("0.00000");
 
                         }
                         else if (result.Type == MeasurementType.PM) //In PM first click
                         {
-                            SuffixResult = result_ratio.ToString("0.0000");
+                            resultText = value.ToString("0.0000");
                             if (Unit == "deg")
-                                SuffixResult = result_ratio.ToString("0.00");
+                                resultText = value.ToString("0.00");
 
                         }else if (result.Type == MeasurementType.Frequency)    //Frequency measurement
                         {
@@ -241,8 +241,8 @@ namespace GelatoGUI
                             // settings. The digit count grows with the unit so the frequency keeps
                             // millihertz resolution: 3 digits in Hz, 6 in kHz, 9 in MHz, 12 in
                             // GHz.
-                            CultureInfo eceDotNet = new CultureInfo("en-US", false);
-                            NumberFormatInfo NumberFormat = eceDotNet.NumberFormat;
+                            CultureInfo provider = new CultureInfo("en-US", false);
+                            NumberFormatInfo NumberFormat = provider.NumberFormat;
                             NumberFormat.NumberGroupSeparator = ",";
                             if (Unit == "Hz")
                                 NumberFormat.NumberDecimalDigits = 3;
@@ -253,60 +253,60 @@ namespace GelatoGUI
                             if (Unit == "GHz")
                                 NumberFormat.NumberDecimalDigits = 12;
 
-                            SuffixResult = result_ratio.ToString("N", NumberFormat);
+                            resultText = value.ToString("N", NumberFormat);
                                                             
                             // The formatted frequency is cut to 14 characters, which drops
                             // trailing digits and commas. For example, "1,234,567,890.123" in Hz
                             // becomes "1,234,567,890." with the decimals lost.
-                            if (SuffixResult.Length > 14)    //Limit to 14 characters
-                                SuffixResult = SuffixResult.Remove(14, SuffixResult.Length - 14);
+                            if (resultText.Length > 14)    //Limit to 14 characters
+                                resultText = resultText.Remove(14, resultText.Length - 14);
 
                         }else if (result.Type == MeasurementType.Modulation_Distortion) //Modulation measurement
                         {
-                            SuffixResult = result_ratio.ToString("0.000");
+                            resultText = value.ToString("0.000");
 
                         }else if (result.Type == MeasurementType.Modulation_Rate)   //Modulation rate measurement
                         {
-                            SuffixResult = result_ratio.ToString("0.00");
+                            resultText = value.ToString("0.00");
                             if (Unit == "kHz")
-                                SuffixResult = result_ratio.ToString("0.00000");
+                                resultText = value.ToString("0.00000");
 
                         }else if (result.Type == MeasurementType.TunedRFLevel) //RF level measurement
                         {
-                            SuffixResult = result_ratio.ToString("0.000");
+                            resultText = value.ToString("0.000");
                             if (Unit == "W")
-                                SuffixResult = result_ratio.ToString("0.00000");
+                                resultText = value.ToString("0.00000");
                             else if (Unit == "V")
-                                SuffixResult = result_ratio.ToString("0.0000");
+                                resultText = value.ToString("0.0000");
                             else if (Unit == "mV")
-                                SuffixResult = result_ratio.ToString("0.0");
+                                resultText = value.ToString("0.0");
                             else if(Unit == "μV")
                             {
                                 // Microvolts are rounded to a whole number first. Then the last
                                 // two digits are forced to zero, so 12345.6 μV shows as "12300".
                                 // Values of one or two digits are left as rounded.
-                                SuffixResult = Math.Round(result_ratio).ToString();  //Rounding microvolts
-                                if (SuffixResult.Length > 2)
-                                    SuffixResult = SuffixResult.Substring(0, SuffixResult.Length - 2) + "00";  //Zero the last two digits of microvolts
+                                resultText = Math.Round(value).ToString();  //Rounding microvolts
+                                if (resultText.Length > 2)
+                                    resultText = resultText.Substring(0, resultText.Length - 2) + "00";  //Zero the last two digits of microvolts
                                        
                             }
                         }else if (result.Type == MeasurementType.RFPower) //RF power measurement
                         {
-                            SuffixResult = result_ratio.ToString("0.000");
+                            resultText = value.ToString("0.000");
                             if (Unit == "W")
-                                SuffixResult = result_ratio.ToString("0.00000");
+                                resultText = value.ToString("0.00000");
                             else if (Unit == "V")
-                                SuffixResult = result_ratio.ToString("0.0000");
+                                resultText = value.ToString("0.0000");
                             else if (Unit == "mV")
-                                SuffixResult = result_ratio.ToString("0.0");
+                                resultText = value.ToString("0.0");
                             else if (Unit == "μV")
                             {
                                 // This is the same microvolt display rule as for the level
                                 // measurement: round, then zero the last two digits when there are
                                 // more than two.
-                                SuffixResult = Math.Round(result_ratio).ToString();  //Rounding microvolts
-                                if (SuffixResult.Length > 2)
-                                    SuffixResult = SuffixResult.Substring(0, SuffixResult.Length - 2) + "00";  //Zero the last two digits of microvolts
+                                resultText = Math.Round(value).ToString();  //Rounding microvolts
+                                if (resultText.Length > 2)
+                                    resultText = resultText.Substring(0, resultText.Length - 2) + "00";  //Zero the last two digits of microvolts
                             }
                         }
 
@@ -319,7 +319,7 @@ namespace GelatoGUI
                     // away from is dropped.
                     if (result.Type == ((MeasurementButton)gbxMeasButtons.Controls[activeMeas]).Measurement)
                     {
-                        lblResult.Text = SuffixResult;
+                        lblResult.Text = resultText;
                         CheckAveraging(result.Avg);
                     }
                 }
@@ -455,8 +455,8 @@ namespace GelatoGUI
                     else if (measMode == MeasurementType.Modulation_Rate || measMode == MeasurementType.Modulation_Distortion)
                         bandwidth = rateParams.DetectorFilterSetup.DetectorSetup.FilterSetup.IFBandwidth;
 
-                    CultureInfo eceDotNet = new CultureInfo("en-US", false);
-                    NumberFormatInfo NumberFormat = eceDotNet.NumberFormat;
+                    CultureInfo provider = new CultureInfo("en-US", false);
+                    NumberFormatInfo NumberFormat = provider.NumberFormat;
                     NumberFormat.NumberGroupSeparator = ",";
                     NumberFormat.NumberDecimalDigits = 0;
 
@@ -828,8 +828,8 @@ namespace GelatoGUI
                 cmbRatio.Items.Clear();
 
                 //Digits in high precision format
-                CultureInfo eceDotNet = new CultureInfo("en-US", false);
-                NumberFormatInfo NumberFormat = eceDotNet.NumberFormat;
+                CultureInfo provider = new CultureInfo("en-US", false);
+                NumberFormatInfo NumberFormat = provider.NumberFormat;
                 NumberFormat.NumberGroupSeparator = ",";
                 NumberFormat.NumberDecimalDigits = 0;
 

@@ -38,9 +38,9 @@ namespace GelatoGUI
 			// Must use the same wrapper type and "N5530S" namespace as SaveStateAsXML, or
 			// deserialization will not match the saved root.
 			MeasurementList d;
-			using (System.IO.Stream xmlout = File.Open(filename, FileMode.Open)) {
+			using (System.IO.Stream xmlin = File.Open(filename, FileMode.Open)) {
 				XmlSerializer xs = new XmlSerializer(typeof(MeasurementList), "N5530S");
-				d = (MeasurementList)xs.Deserialize(xmlout);
+				d = (MeasurementList)xs.Deserialize(xmlin);
 			}
 
 			return d.Measurements;
