@@ -167,7 +167,7 @@ namespace GelatoGUI
 				else
 					btnRatioHelper(number);
 			}
-			catch (Exception ex)
+			catch (Exception)
 			{
 				DisplayError(tbxRatio.Text + " is invalid: Input must be a numeric value");
 				tbxRatio.Text = prevRatioText;
@@ -244,7 +244,7 @@ namespace GelatoGUI
 					prevTuneSel = cmbTuning.SelectedIndex;
 				}
 			}
-			catch (Exception ex)
+			catch (Exception)
 			{
 				DisplayError(tbxTuning.Text + " is invalid: Input must be a numeric value");
 				tbxTuning.Text = prevTuneText;
@@ -325,7 +325,7 @@ namespace GelatoGUI
 
 				prevRefText = tbxReference.Text;
 			}
-			catch (Exception ex)
+			catch (Exception)
 			{
 				DisplayError(tbxReference.Text + " is invalid: Input must be a numeric value between 1 and 30");
 				tbxReference.Text = prevRefText;

@@ -271,7 +271,6 @@ namespace GelatoGUI
 		/// This is the toolbar in batch mode. It controls running, aborting, adding, clearing, and removing machine objects used in batch mode.
 		/// </summary>
 		private void tbrBatchMode_ButtonClick(object sender, System.Windows.Forms.ToolBarButtonClickEventArgs e){
-			string buttonName = e.Button.Text;
 			if(e.Button == tbrBtnAdd){
 				mnuBatchAdd.Show(tbrBatchMode, new Point(0,25));
 			}
@@ -325,7 +324,7 @@ namespace GelatoGUI
 			// cmdArray[8].
 			if(index > 7)
 				index--;		//separator takes up space in menu
-			Cmd conCmd = (Cmd) cmdArray[index].Create();
+			Cmd conCmd = cmdArray[index].Create();
 			batchList.Add(conCmd);
 			listView1.Items.Add(new ListViewItem(menu.Text));
 			// The new command's parameters are shown in the grid at once, so it can be edited

@@ -371,9 +371,9 @@ namespace GelatoGUI
             }
             else if (e == MeasureEventArgs.MeasurementException)
             {
-                // The message is copied now because engine.Exception may change before the queued
+                // The message is read now because engine.Exception may change before the queued
                 // handler runs.
-                exceptionMsg = (String)engine.Exception.Message.Clone();
+                exceptionMsg = engine.Exception.Message;
             }
             BeginInvoke(engineDelegate, args);
         }

@@ -48,11 +48,10 @@ namespace GelatoGUI
 
 		public void SaveResultsAsXML(string text, string filename) {
 			// split text into separate lines at line breaks
-			string splitText = "\r\n";
-			char[] splits = splitText.ToCharArray();
+			char[] splits = "\r\n".ToCharArray();
 			// Splitting on both '\r' and '\n' separately yields an empty string between each CRLF
 			// pair; those empty lines produce no words and are dropped below.
-			string[] result = text.Split(splits);
+			string[] lines = text.Split(splits);
 
 			// create arraylist to hold arraylists of measured values
 			ArrayList valueList = new ArrayList(10);
@@ -61,13 +60,13 @@ namespace GelatoGUI
 			Regex r = new Regex(@"(\S+)");
 			
 			// Starts at 1, so the first line of the text is always skipped and never reported.
-			for (int i=1; i<result.Length; i++) {
-				string line = (string)result[i];
+			for (int i=1; i<lines.Length; i++) {
+				string line = lines[i];
 				ArrayList lineResult = new ArrayList(5);
 
 				Console.WriteLine("Line: "+line);
 				for (m=r.Match(line); m.Success; m=m.NextMatch()) {
-					lineResult.Add((string)m.Groups[1].Value);
+					lineResult.Add(m.Groups[1].Value);
 					Console.WriteLine("Found word "+m.Groups[1]+" at "+m.Groups[1].Index);
 				}
 				
@@ -139,7 +138,7 @@ namespace GelatoGUI
 			// The writer uses ISO-8859-1, as the declaration says.
 			XmlTextWriter wr = new XmlTextWriter(filename, Encoding.GetEncoding("ISO-8859-1"));
 			wr.Formatting = Formatting.Indented;
-			doc.WriteContentTo((XmlWriter)wr);
+			doc.WriteContentTo(wr);
 			wr.Flush();
 			wr.Close();
 		}
